@@ -202,16 +202,16 @@ namespace Wrapper
                 switch (pApi)
                 {
                     case APIs.SHD2WEB:
-                        _url = HostedServices.GetEnvironmentVariable(HostedServices.ConnType.APISHD);
+                        _url = HostedServices.GetEnvironmentVariable(HostedServices.ConnType.SHDAPI);
                         break;
                     case APIs.PMS2WEB:
-                        _url = HostedServices.GetEnvironmentVariable(HostedServices.ConnType.APIPMS2);
+                        _url = HostedServices.GetEnvironmentVariable(HostedServices.ConnType.PMS2WEBAPI);
                         break;
                     case APIs.LOGSAPI:
-                        _url = HostedServices.GetEnvironmentVariable(HostedServices.ConnType.APILogsDB);
+                        _url = HostedServices.GetEnvironmentVariable(HostedServices.ConnType.LOGSAPI);
                         break;
                     case APIs.SHORTURL:
-                        _url = HostedServices.GetEnvironmentVariable(HostedServices.ConnType.ApiShortUrl);
+                        _url = HostedServices.GetEnvironmentVariable(HostedServices.ConnType.SHORTURLAPI);
                         break;
                 }
 
@@ -462,12 +462,7 @@ namespace Wrapper
         {
             // The name is used as the content type of the body, and the value is the
             // already-serialized JSON string.
-            return new Parameter
-            {
-                Name = "application/json",
-                Value = JsonConvert.SerializeObject(paramObject),
-                Type = ParameterType.RequestBody
-            };
+            return new Parameter("application/json", JsonConvert.SerializeObject(paramObject), ParameterType.RequestBody);
         }
 
         /// <summary>

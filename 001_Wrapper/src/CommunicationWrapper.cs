@@ -17,7 +17,8 @@ namespace Wrapper
 {
     /// <summary>
     /// Each instance reuses one client and one request for every call, so calls on the same
-    /// instance share headers and accumulated body parameters and must not overlap.
+    /// instance share headers and must not overlap. A call's body is dropped once its answer is
+    /// in, so each call sends only its own.
     /// </summary>
     public class CommunicationWrapper : ICommunicationWrapper
     {
@@ -223,9 +224,8 @@ namespace Wrapper
                     var configPath = AppDomain.CurrentDomain.BaseDirectory + @"..\LordaliaConfig.json";
                     if (!File.Exists(configPath))
                     {
-                        // GetEntryAssembly can be null in some hosts, which would turn this into a
-                        // NullReferenceException.
-                        throw new IOException("CommunicationWrapper could not read LordaliaConfig - From Project '" + Assembly.GetEntryAssembly().GetName().Name + "'");
+                        // GetEntryAssembly is null in hosts such as a test runner; the project name is then left empty.
+                        throw new IOException("CommunicationWrapper could not read LordaliaConfig - From Project '" + Assembly.GetEntryAssembly()?.GetName().Name + "'");
                     }
                     // Deserialize JSON file to be properly read.
                     var json = JsonConvert.DeserializeObject<LordaliaConfig>(File.ReadAllText(configPath));
@@ -333,8 +333,6 @@ namespace Wrapper
             // Assing API method and the json body
             _request.Resource = pEndpoint;
             _request.Method = Method.POST;
-            // Each call adds another body parameter to the shared request, so a second Post, Put
-            // or mix of them on one instance carries the earlier bodies as well.
             _request.AddParameter(CreateParameter(pData));
 
             // Execute 
@@ -471,6 +469,10 @@ namespace Wrapper
         /// <param name="pResponse"></param>
         private void ValidateResponseStatus(IRestResponse pResponse)
         {
+            // Every call passes here once its answer is in: drop its body from the shared request.
+            _request.Parameters.RemoveAll(p => p.Type == ParameterType.RequestBody);
+            _request.Body = null;
+
             // Only 200 and 204 count as success; other 2xx codes such as 201 still fall through
             // and throw.
             if (IsSuccessful(pResponse) && (pResponse.StatusCode == HttpStatusCode.OK || pResponse.StatusCode == HttpStatusCode.NoContent))

@@ -24,10 +24,10 @@ namespace Tests
         static HostedTest()
         {
             string lBase = AppDomain.CurrentDomain.BaseDirectory;
-            if (!lBase.EndsWith("/"))
+            if (!lBase.EndsWith(Path.DirectorySeparatorChar.ToString()))
             {
                 PropertyInfo lSetup = typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.NonPublic | BindingFlags.Instance);
-                ((AppDomainSetup)lSetup.GetValue(AppDomain.CurrentDomain)).ApplicationBase = lBase + "/";
+                ((AppDomainSetup)lSetup.GetValue(AppDomain.CurrentDomain)).ApplicationBase = lBase + Path.DirectorySeparatorChar;
             }
         }
     }

@@ -224,7 +224,8 @@ namespace Wrapper
                     var configPath = AppDomain.CurrentDomain.BaseDirectory + @"..\LordaliaConfig.json";
                     if (!File.Exists(configPath))
                     {
-                        // GetEntryAssembly is null in hosts such as a test runner; the project name is then left empty.
+                        // GetEntryAssembly is null in some hosts, such as a test runner; the project
+                        // name is then left empty.
                         throw new IOException("CommunicationWrapper could not read LordaliaConfig - From Project '" + Assembly.GetEntryAssembly()?.GetName().Name + "'");
                     }
                     // Deserialize JSON file to be properly read.

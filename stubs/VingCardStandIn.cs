@@ -26,7 +26,7 @@ namespace Stubs
         /// What it answered, a line a message, and each card it cut.
         /// </summary>
         public readonly List<string> Log = new List<string>();
-        public readonly List<string> Cards = new List<string>();
+        public List<string> Cards => Log.FindAll(l => l.StartsWith("Card cut"));
 
         public VingCardStandIn(int pPort, string pLicence, ICollection<string> pRooms)
         {
@@ -128,7 +128,6 @@ namespace Stubs
 
             string lCard = "Card cut: room " + lValue('R') + ", guest " + lValue('F') + " " + lValue('N') + ", from " + lFrom.ToString("yyyy-MM-dd HH:mm")
                 + " to " + lTo.ToString("yyyy-MM-dd HH:mm") + ", encoder " + pEncoder + (lFields.ContainsKey('2') ? ", track 2 reservation " + lValue('2') : "");
-            lock (Cards) { Cards.Add(lCard); }
             write(lCard);
             return '0';
         }

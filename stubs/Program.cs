@@ -1,6 +1,6 @@
 // Stand-ins for the servers this code talks to and that can't be had here: the product's REST API
-// (ApiStandIn) and the VingCard PMS interface (VingCardStandIn). Not the real servers: small replacements, on 127.0.0.1 only, for trying and
-// testing the libraries.
+// (ApiStandIn) and the VingCard PMS interface (VingCardStandIn). Not the real servers: small
+// replacements, on 127.0.0.1 only, for trying and testing the libraries.
 using System;
 using System.Threading;
 

@@ -26,7 +26,10 @@ namespace Stubs
         /// What it answered, a line a message, and each card it cut.
         /// </summary>
         public readonly List<string> Log = new List<string>();
-        public List<string> Cards => Log.FindAll(l => l.StartsWith("Card cut"));
+        public List<string> Cards
+        {
+            get { lock (Log) { return Log.FindAll(l => l.StartsWith("Card cut")); } }
+        }
 
         public VingCardStandIn(int pPort, string pLicence, ICollection<string> pRooms)
         {

@@ -87,11 +87,12 @@ namespace CutKeycard
         {
             mSocket.Send(StructureToByteArray(pMessage));
 
-            byte[] vReply = new byte[Marshal.SizeOf(typeof(SPMSifHdr))];
+            int vHeaderSize = Marshal.SizeOf(typeof(SPMSifHdr));
+            byte[] vReply = new byte[vHeaderSize];
             receive(vReply, 0);
             SPMSifHdr vHeader = (SPMSifHdr)ByteArrayToStructure(vReply, new SPMSifHdr());
-            Array.Resize(ref vReply, vReply.Length + (int)vHeader.ui32BodySize);
-            receive(vReply, Marshal.SizeOf(vHeader));
+            Array.Resize(ref vReply, vHeaderSize + (int)vHeader.ui32BodySize);
+            receive(vReply, vHeaderSize);
 
             return ByteArrayToStructure(vReply, pMessage);
         }

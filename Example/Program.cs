@@ -19,10 +19,17 @@ namespace Example
             Console.WriteLine("KeyCardActive: " + SolberexVingCardInterface.KeyCardActive(lKeyCard));
 
             string lResult = SolberexVingCardInterface.CheckInGuest(lKeyCard);
-            Console.WriteLine("CheckInGuest: " + (lResult == "" ? "done" : lResult));
+            Console.WriteLine("CheckInGuest: \"" + lResult + "\"");
 
             var lApi = new CommunicationWrapper(APIs.SEMPERAPI, HostedServices.GetEnvironmentVariable(HostedServices.ConnType.SEMPERAPI), int.Parse(lKeyCard.VenueID), false);
-            Console.WriteLine("KeyCardCreated: " + lApi.Get<bool>("api/Reservations/" + lKeyCard.ReservationID + "/KeyCardCreated"));
+            try
+            {
+                Console.WriteLine("KeyCardCreated: " + lApi.Get<bool>("api/Reservations/" + lKeyCard.ReservationID + "/KeyCardCreated"));
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine("KeyCardCreated: " + ex.Message);
+            }
         }
     }
 }

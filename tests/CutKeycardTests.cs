@@ -110,13 +110,20 @@ namespace Tests
         }
 
         [Fact]
-        public void CheckInGuest_WithAWrongLicence_IsAnUnspecifiedErrorAndCutsNothing()
+        public void CheckInGuest_WithAWrongOrNoLicence_IsAnUnspecifiedErrorAndCutsNothing()
         {
             KeyCardInfo lCard = Card();
             lCard.KeyCardLicenseCode = "LIC-2";
             Assert.Equal("Unspecified error", SolberexVingCardInterface.CheckInGuest(lCard));
-            Assert.Equal("Register 1", Assert.Single(mVingCard.Log));
+            for (int i = 0; i < 50 && mVingCard.Log.Count < 2; i++) System.Threading.Thread.Sleep(20);
+            Assert.Equal(new[] { "Register 1", "Disconnected" }, mVingCard.Log);
             Assert.Null(KeyCardCreated(lCard));
+
+            // Provider 3 needs no licence: an empty one is sent.
+            lCard.KeyCardProvider = 3;
+            lCard.KeyCardLicenseCode = null;
+            Assert.Equal("Unspecified error", SolberexVingCardInterface.CheckInGuest(lCard));
+            Assert.Equal("Register 1", mVingCard.Log[2]);
         }
 
         [Fact]

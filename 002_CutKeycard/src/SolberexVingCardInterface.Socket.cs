@@ -72,11 +72,11 @@ namespace CutKeycard
         }
 
         /// <summary>
-        /// Writes the text into a fixed array, NUL-padded and cut to its length.
+        /// Writes the text into a fixed array, NUL-padded and cut to its length; null writes NULs.
         /// </summary>
         private static unsafe void putText(byte* pTarget, string pText, int pLength)
         {
-            Marshal.Copy(Encoding.ASCII.GetBytes(addNullText(pText, pLength).Substring(0, pLength)), 0, (IntPtr)pTarget, pLength);
+            Marshal.Copy(Encoding.ASCII.GetBytes(addNullText(pText ?? "", pLength).Substring(0, pLength)), 0, (IntPtr)pTarget, pLength);
         }
 
         /// <summary>

@@ -56,8 +56,9 @@ namespace CutKeycard
                 }
                 else
                 {
-                    // A failed register returns without disconnecting the connection that was
-                    // opened.
+                    // A failed register closes the connection that was opened and returns its
+                    // message.
+                    sendData(pKeyCardData, Functions.Disconnect, out _);
                     return vMessage;
                 }
             }
@@ -118,6 +119,7 @@ namespace CutKeycard
             if (vSubKey != null)
             {
                 object tempVar = vSubKey.GetValue("VingCardID");
+                vSubKey.Close();
                 if (tempVar != null)
                     functionReturnValue = tempVar.ToString();
             }
@@ -146,6 +148,7 @@ namespace CutKeycard
             if (vSubKey != null)
             {
                 object tempVar = vSubKey.GetValue("VingCardTrack3Only");
+                vSubKey.Close();
                 if (tempVar != null)
                     functionReturnValue = Convert.ToBoolean(tempVar);
                 else
@@ -204,10 +207,10 @@ namespace CutKeycard
                 vList.Add("U" + pKeyCardData.KeyCardUserGroup);
                 // The D and O fields are yyyyMMdd followed by the time with colons removed. For
                 // example, an arrival of 2024-03-05 with ETA "14:30" gives "D202403051430".
-                // DateTime.Parse throws on an unparsable date, and Replace throws when ETA or ETD
-                // is null. Both run outside the try block, so the exception reaches the caller.
-                vList.Add("D" + DateTime.Parse(pKeyCardData.ArrivalDate).ToString("yyyyMMdd") + pKeyCardData.ETA.Replace(":", ""));
-                vList.Add("O" + DateTime.Parse(pKeyCardData.DepartureDate).ToString("yyyyMMdd") + pKeyCardData.ETD.Replace(":", ""));
+                // An unparsable date or a null ETA or ETD leaves its part out, so that the interface
+                // rejects the field and the connection is still unregistered and closed.
+                vList.Add("D" + (DateTime.TryParse(pKeyCardData.ArrivalDate, out DateTime vArrival) ? vArrival.ToString("yyyyMMdd") : "") + pKeyCardData.ETA?.Replace(":", ""));
+                vList.Add("O" + (DateTime.TryParse(pKeyCardData.DepartureDate, out DateTime vDeparture) ? vDeparture.ToString("yyyyMMdd") : "") + pKeyCardData.ETD?.Replace(":", ""));
                 string vGuestComponents = "";
                 // A "2" followed by the reservation ID is added only when the track-3-only option
                 // is off. Otherwise the entry stays empty and is dropped.
@@ -250,11 +253,11 @@ namespace CutKeycard
 
             vStrResult = "";
 
-            // Non-empty entries are joined with ASCII 30 (record separator) between them. Empty
-            // entries are skipped entirely, so they produce no separator.
+            // Non-empty entries are joined with ASCII 30 (record separator) between them. Null and
+            // empty entries are skipped entirely, so they produce no separator.
             for (int I = 0; I < vList.Count; I++)
             {
-                if (vList[I].ToString().Length > 0)
+                if (!string.IsNullOrEmpty(vList[I]))
                 {
                     if (vStrResult.Length > 0)
                     {

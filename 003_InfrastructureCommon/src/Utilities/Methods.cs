@@ -64,7 +64,7 @@ namespace Infrastructure.Common.Utilities
                 try
                 {
                     // Using PowerShell to get the domain
-                    Process process = new Process
+                    using Process process = new Process
                     {
                         StartInfo =
                         {

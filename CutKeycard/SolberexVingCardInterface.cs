@@ -118,10 +118,10 @@ namespace CutKeycard
 
             if (vSubKey != null)
             {
-                object tempVar = vSubKey.GetValue("VingCardID");
+                object vVingCardID = vSubKey.GetValue("VingCardID");
                 vSubKey.Close();
-                if (tempVar != null)
-                    functionReturnValue = tempVar.ToString();
+                if (vVingCardID != null)
+                    functionReturnValue = vVingCardID.ToString();
             }
 
             if (string.IsNullOrEmpty(functionReturnValue) && !string.IsNullOrEmpty(pKeyCardData.KeyCardDeviceID))
@@ -147,10 +147,10 @@ namespace CutKeycard
 
             if (vSubKey != null)
             {
-                object tempVar = vSubKey.GetValue("VingCardTrack3Only");
+                object vTrack3Only = vSubKey.GetValue("VingCardTrack3Only");
                 vSubKey.Close();
-                if (tempVar != null)
-                    functionReturnValue = Convert.ToBoolean(tempVar);
+                if (vTrack3Only != null)
+                    functionReturnValue = Convert.ToBoolean(vTrack3Only);
                 else
                     functionReturnValue = pKeyCardData.KeyCardTrackOnly;
             }
@@ -177,12 +177,12 @@ namespace CutKeycard
 
             // The first list entry is the function code from getFunction. Register sends the
             // license code and application name after it.
-            if (vList[0].ToString() == "1") // Register PMS
+            if (vList[0] == "1") // Register PMS
             {
                 vList.Add(pKeyCardData.KeyCardLicenseCode);
                 vList.Add(pKeyCardData.KeyCardApplicationName);
             }
-            else if (vList[0].ToString() == "3" || vList[0].ToString() == "4" || vList[0].ToString() == "5") // CheckInGuest OR VerifyGuestCard(EncodeRemote IN V1.3.7)
+            else if (vList[0] == "3" || vList[0] == "4" || vList[0] == "5") // CheckInGuest OR VerifyGuestCard(EncodeRemote IN V1.3.7)
             {
                 // Each empty string stands for a field position with no value. The join loop below
                 // drops empty entries, so they do not add separators.
@@ -225,15 +225,15 @@ namespace CutKeycard
                 vList[0] = "";
             }
 
-            else if (vList[0].ToString() == "6" || vList[0].ToString() == "7" || vList[0].ToString() == "8" || vList[0].ToString() == "9") // Get Usergroups/Keycardtype
+            else if (vList[0] == "6" || vList[0] == "7" || vList[0] == "8" || vList[0] == "9") // Get Usergroups/Keycardtype
             {
                 vList.Add("");
             }
-            else if (vList[0].ToString() == "10") // Get Address
+            else if (vList[0] == "10") // Get Address
             {
                 vList.Add("");
             }
-            else if (vList[0].ToString() == "12") // Verify Key Code
+            else if (vList[0] == "12") // Verify Key Code
             {
                 if (pKeyCardData.UserID > 0)
                 {
@@ -263,7 +263,7 @@ namespace CutKeycard
                     {
                         vStrResult += Convert.ToChar(30).ToString();
                     }
-                    vStrResult += vList[I].ToString();
+                    vStrResult += vList[I];
                 }
             }
 
@@ -382,7 +382,7 @@ namespace CutKeycard
         {
             // Pads with NUL characters up to pLength. Text that is already longer is returned
             // unchanged, not cut.
-            return pText.PadRight(pLength, Convert.ToChar('\0'));
+            return pText.PadRight(pLength, '\0');
         }
 
         //Marshall the structures to send via the socket 
@@ -392,10 +392,10 @@ namespace CutKeycard
             int size = Marshal.SizeOf(anything);
             IntPtr buffer = Marshal.AllocHGlobal(size);
             Marshal.StructureToPtr(anything, buffer, false);
-            byte[] temp = new byte[size];
-            Marshal.Copy(buffer, temp, 0, size);
+            byte[] bytes = new byte[size];
+            Marshal.Copy(buffer, bytes, 0, size);
             Marshal.FreeHGlobal(buffer);
-            return (temp);
+            return bytes;
         }
 
         //Unmarshall the received bytearray into the structure for easy readability
@@ -589,15 +589,15 @@ namespace CutKeycard
         private struct SPMSifHdr
         {
             [FieldOffset(0)]
-            public UInt32 ui32Synch1;   //'// 4  Synch one value
+            public UInt32 ui32Synch1;   // 4  Synch one value
             [FieldOffset(4)]
-            public UInt32 ui32Synch2;    //'// 4  Synch two value
+            public UInt32 ui32Synch2;    // 4  Synch two value
             [FieldOffset(8)]
-            public UInt16 ui16Version;   //'// 2  Version number
+            public UInt16 ui16Version;   // 2  Version number
             [FieldOffset(10)]
-            public UInt32 ui32Cmd;   //'// 4  message command
+            public UInt32 ui32Cmd;   // 4  message command
             [FieldOffset(14)]
-            public UInt32 ui32BodySize;   //'// 4  Body size
+            public UInt32 ui32BodySize;   // 4  Body size
         }
 
         /// <summary>
@@ -610,11 +610,11 @@ namespace CutKeycard
             [FieldOffset(0)]
             public SPMSifHdr hdr1;
             [FieldOffset(18)]
-            public fixed byte szLisence[20];  //'// 20 License
+            public fixed byte szLisence[20];  // 20 License
             [FieldOffset(38)]
-            public fixed byte szApplName[20];  //'// 20 Application name
+            public fixed byte szApplName[20];  // 20 Application name
             [FieldOffset(58)]
-            public int nRet;     //'// 4  Return value
+            public int nRet;     // 4  Return value
         }
 
         [StructLayout(LayoutKind.Explicit, Size = 22, Pack = 1)]
@@ -623,7 +623,7 @@ namespace CutKeycard
             [FieldOffset(0)]
             public SPMSifHdr hdr1;
             [FieldOffset(18)]
-            public int nRet;     //'// 4  Return value
+            public int nRet;     // 4  Return value
         }
 
         /// <summary>

@@ -106,9 +106,7 @@ namespace Infrastructure.Common.Utilities
         /// </summary>
         public static string GetCurrentIP()
         {
-            IPHostEntry host;
-            string localIP = "?";
-            host = Dns.GetHostEntry(Dns.GetHostName());
+            IPHostEntry host = Dns.GetHostEntry(Dns.GetHostName());
             IPAddress localIpAddress = host.AddressList[0];
             for (int i = 0; i < host.AddressList.Length; i++)
             {
@@ -118,8 +116,7 @@ namespace Infrastructure.Common.Utilities
                     break;
                 }
             }
-            localIP = localIpAddress.ToString();
-            return localIP;
+            return localIpAddress.ToString();
         }
 
         /// <summary>
